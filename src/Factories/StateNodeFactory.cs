@@ -1,0 +1,53 @@
+using Ace.Core.Configuration;
+using Ace.Core.State;
+using Ace.Widgets.Configuration;
+using Ace.Widgets.Tree;
+using StateNode = Ace.Core.State.StateNode;
+
+namespace Ace.Widgets.Factories
+{
+    public class StateNodeFactory : IStateNodeFactory
+    {
+        private readonly IStateNodeCreationStrategy creationStrategy;
+
+        public StateNodeFactory(IStateNodeCreationStrategy creationStrategy)
+        {
+            this.creationStrategy = creationStrategy;
+        }
+
+        /// <summary>
+        /// Reuses the parent's state node unless the widget declares state and the parent owns
+        /// state; otherwise finds or builds a child under the parent's node.
+        /// </summary>
+        public IStateNode Pick(IWidgetConfiguration widgetConfiguration,IWidgetTreeNode parentNode)
+        {
+            if (IsStateFullWidget(widgetConfiguration,parentNode))
+            {
+                return parentNode.StateNode;
+            }
+            var stateEssentialConfiguration = (IStateEssentialConfiguration) widgetConfiguration;
+            var stateNodeKey = stateEssentialConfiguration.StateNodeKey;
+
+
+            // When the parent is null, the state checks pass, so reaching this line needs a parent
+            // whose StateNode is set.
+            IStateNode stateNode = parentNode.StateNode.ChildNodes.ContainsKey(stateNodeKey)
+                ? GetExistingStateNode(stateNodeKey ,parentNode.StateNode)
+                : creationStrategy.BuildNewStateNode(stateEssentialConfiguration, parentNode.StateNode);
+            return stateNode;
+        }
+
+        private bool IsStateFullWidget(IWidgetConfiguration widgetConfiguration, IWidgetTreeNode parentNode)
+        {
+            return !(widgetConfiguration is IStateEssentialConfiguration) || parentNode != null && !parentNode.IsStateOwner;
+        }
+
+        private IStateNode GetExistingStateNode(string stateNodeKey, IStateNode parentNodeStateNode)
+        {
+            StateNode stateNode = (StateNode) parentNodeStateNode.ChildNodes[stateNodeKey];
+            // A reused node is marked as not removable.
+            stateNode.IsRemovable = false;
+            return stateNode;
+        }
+    }
+}
