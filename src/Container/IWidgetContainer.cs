@@ -1,0 +1,9 @@
+namespace Ace.Widgets.Container
+{
+    /// <summary>
+    /// Container of widgets that startup loads.
+    /// </summary>
+    public interface IWidgetContainer
+    {
+    }
+}
