@@ -40,9 +40,7 @@ namespace Ace.Widgets.Tests
         public void Pick_KeyedScopes_KeyByWidgetIdWhenNoKeyAndFallBackToTheApplicationWithoutAParent()
         {
             application.SetValue("colour", "blue");
-            var config = new TestConfiguration { WidgetId = "w1", ContextKey = "", ContextScope = ScopeEnum.WidgetInstanceScope };
-
-            var context = factory.Pick(config, null);
+            var context = factory.Pick(Custom("w1", "", ScopeEnum.WidgetInstanceScope), null);
 
             Assert.Equal("w1", context.Key);
             Assert.Equal("blue", context.GetValue("colour"));
