@@ -199,15 +199,19 @@ namespace Ace.Core.State
     }
 
     /// <summary>
-    /// Builds a child state node keyed by StateNodeKey, whose context falls back to the parent's.
+    /// Builds a child state node keyed by StateNodeKey, whose context falls back to the parent's;
+    /// with no parent, a root node whose context has no fallback.
     /// </summary>
     public class StateNodeCreationStrategy : IStateNodeCreationStrategy
     {
         public IStateNode BuildNewStateNode(IStateEssentialConfiguration configuration, IStateNode parent)
         {
             var key = configuration.StateNodeKey;
-            var stateNode = new StateNode(new GenericContext(key, null, parent.MainContext));
-            parent.ChildNodes.Add(key, stateNode);
+            var stateNode = new StateNode(new GenericContext(key, null, parent == null ? null : parent.MainContext));
+            if (parent != null)
+            {
+                parent.ChildNodes.Add(key, stateNode);
+            }
             return stateNode;
         }
     }

@@ -47,5 +47,15 @@ namespace Ace.Widgets.Tests
             Assert.Same(rootState, factory.Pick(declared, notOwner));
             Assert.Empty(rootState.ChildNodes);
         }
+
+        [Fact]
+        public void Pick_BuildsARootNode_WhenAStateDeclaringWidgetHasNoParent()
+        {
+            var config = new TestStateConfiguration { WidgetId = "r", StateNodeKey = "k" };
+
+            var built = factory.Pick(config, null);
+
+            Assert.Equal("k", built.MainContext.Key);
+        }
     }
 }

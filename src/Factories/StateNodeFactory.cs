@@ -17,7 +17,8 @@ namespace Ace.Widgets.Factories
 
         /// <summary>
         /// Reuses the parent's state node unless the widget declares state and the parent owns
-        /// state; otherwise finds or builds a child under the parent's node.
+        /// state or is null; otherwise finds or builds a child under the parent's node, or builds
+        /// a root node when there is no parent.
         /// </summary>
         public IStateNode Pick(IWidgetConfiguration widgetConfiguration,IWidgetTreeNode parentNode)
         {
@@ -29,11 +30,10 @@ namespace Ace.Widgets.Factories
             var stateNodeKey = stateEssentialConfiguration.StateNodeKey;
 
 
-            // When the parent is null, the state checks pass, so reaching this line needs a parent
-            // whose StateNode is set.
-            IStateNode stateNode = parentNode.StateNode.ChildNodes.ContainsKey(stateNodeKey)
+            // When the parent is null, the state checks pass and the strategy builds a root node.
+            IStateNode stateNode = parentNode != null && parentNode.StateNode.ChildNodes.ContainsKey(stateNodeKey)
                 ? GetExistingStateNode(stateNodeKey ,parentNode.StateNode)
-                : creationStrategy.BuildNewStateNode(stateEssentialConfiguration, parentNode.StateNode);
+                : creationStrategy.BuildNewStateNode(stateEssentialConfiguration, parentNode == null ? null : parentNode.StateNode);
             return stateNode;
         }
 
