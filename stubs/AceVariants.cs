@@ -22,6 +22,13 @@ namespace Ace.Variants.Configuration.Application
 namespace Ace.Variants.Lifetime
 {
     /// <summary>
+    /// Lifetime manager of a variant built synchronously.
+    /// </summary>
+    public interface IVariantLifetimeManager
+    {
+    }
+
+    /// <summary>
     /// Lifetime manager of a variant built asynchronously.
     /// </summary>
     public interface IAsyncVariantLifetimeManager

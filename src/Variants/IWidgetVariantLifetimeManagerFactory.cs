@@ -12,7 +12,7 @@ namespace Ace.Widgets.Variants
         /// <summary>
         /// Disposables created during the build are registered with the given container.
         /// </summary>
-        void Build(
+        IVariantLifetimeManager Build(
             VariantBuildModel variantBuildModel
             , IDisposableContainer disposableContainer);
 
