@@ -49,13 +49,14 @@ namespace Ace.Widgets.Tests
         }
 
         [Fact]
-        public void Pick_BuildsARootNode_WhenAStateDeclaringWidgetHasNoParent()
+        public void Pick_BuildsARootNodeOrReusesNone_WhenTheWidgetHasNoParent()
         {
             var config = new TestStateConfiguration { WidgetId = "r", StateNodeKey = "k" };
 
             var built = factory.Pick(config, null);
 
             Assert.Equal("k", built.MainContext.Key);
+            Assert.Null(factory.Pick(new TestConfiguration { WidgetId = "plain" }, null));
         }
     }
 }

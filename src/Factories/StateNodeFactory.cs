@@ -18,13 +18,14 @@ namespace Ace.Widgets.Factories
         /// <summary>
         /// Reuses the parent's state node unless the widget declares state and the parent owns
         /// state or is null; otherwise finds or builds a child under the parent's node, or builds
-        /// a root node when there is no parent.
+        /// a root node when there is no parent. A widget that declares no state and has no parent
+        /// gets no state node.
         /// </summary>
         public IStateNode Pick(IWidgetConfiguration widgetConfiguration,IWidgetTreeNode parentNode)
         {
             if (IsStateFullWidget(widgetConfiguration,parentNode))
             {
-                return parentNode.StateNode;
+                return parentNode == null ? null : parentNode.StateNode;
             }
             var stateEssentialConfiguration = (IStateEssentialConfiguration) widgetConfiguration;
             var stateNodeKey = stateEssentialConfiguration.StateNodeKey;
