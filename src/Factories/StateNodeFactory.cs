@@ -23,7 +23,7 @@ namespace Ace.Widgets.Factories
         /// </summary>
         public IStateNode Pick(IWidgetConfiguration widgetConfiguration,IWidgetTreeNode parentNode)
         {
-            if (IsStateFullWidget(widgetConfiguration,parentNode))
+            if (UsesParentStateNode(widgetConfiguration, parentNode))
             {
                 return parentNode == null ? null : parentNode.StateNode;
             }
@@ -38,7 +38,7 @@ namespace Ace.Widgets.Factories
             return stateNode;
         }
 
-        private bool IsStateFullWidget(IWidgetConfiguration widgetConfiguration, IWidgetTreeNode parentNode)
+        private bool UsesParentStateNode(IWidgetConfiguration widgetConfiguration, IWidgetTreeNode parentNode)
         {
             return !(widgetConfiguration is IStateEssentialConfiguration) || parentNode != null && !parentNode.IsStateOwner;
         }
