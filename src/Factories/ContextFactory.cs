@@ -20,11 +20,10 @@ namespace Ace.Widgets.Factories
 
         public IWritableContext Pick(IWidgetConfiguration configuration, IWidgetTreeNode parentNode)
         {
-            var contextScope = configuration.ContextScope;
             // Computed before the switch because the keyed scopes use it as the fallback and
             // unknown scope values return it directly.
             var parentContext = GetStateNodeMainContext(parentNode);
-            switch (contextScope)
+            switch (configuration.ContextScope)
             {
                 // Custom and widget-instance scopes share one keyed context, so widgets with the
                 // same key reuse the same context.
@@ -91,11 +90,9 @@ namespace Ace.Widgets.Factories
         {
             var contextKey = GetContextKey(configuration);
 
-            bool contextContainsKey = contextProvider.Contains(contextKey);
-            IWritableContext context = contextContainsKey
+            return contextProvider.Contains(contextKey)
                 ? contextProvider.GetContext(contextKey)
                 : CreateNewWidgetContext(contextKey, fallbackContext);
-            return context;
         }
 
         /// <summary>

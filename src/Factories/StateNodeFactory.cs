@@ -32,10 +32,9 @@ namespace Ace.Widgets.Factories
 
 
             // When the parent is null, the state checks pass and the strategy builds a root node.
-            IStateNode stateNode = parentNode != null && parentNode.StateNode.ChildNodes.ContainsKey(stateNodeKey)
+            return parentNode != null && parentNode.StateNode.ChildNodes.ContainsKey(stateNodeKey)
                 ? GetExistingStateNode(stateNodeKey ,parentNode.StateNode)
                 : creationStrategy.BuildNewStateNode(stateEssentialConfiguration, parentNode == null ? null : parentNode.StateNode);
-            return stateNode;
         }
 
         private bool UsesParentStateNode(IWidgetConfiguration widgetConfiguration, IWidgetTreeNode parentNode)
