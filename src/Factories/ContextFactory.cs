@@ -64,7 +64,7 @@ namespace Ace.Widgets.Factories
             while (parentNode != null)
             {
                 // Compares by reference, so only the shared empty instance is skipped.
-                if ((object)parentNode.Context != (object)Ace.Core.Context.Context.Empty)
+                if (parentNode.Context != Ace.Core.Context.Context.Empty)
                 {
                     return parentNode.Context;
                 }
